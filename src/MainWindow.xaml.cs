@@ -54,8 +54,9 @@ namespace SampleComboboxDisapearingAct
             mOptions.Add("Two");
             mOptions.Add("Three");
 
-            // Every item starts on the first option.
+            // Every item starts on the first option, and its Value follows it.
             mCurrentSelectedOption = mOptions[0];
+            mValue = mCurrentSelectedOption;
             OnPropertyChanged("Value");
             OnPropertyChanged("CurrentSelectedOption");
         }

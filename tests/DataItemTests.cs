@@ -16,6 +16,7 @@ namespace SampleComboboxDisapearingAct.Tests
             {
                 Assert.Equal(new[] { "One", "Two", "Three" }, item.Options);
                 Assert.Equal("One", item.CurrentSelectedOption);
+                Assert.Equal("One", item.Value);
             }
         }
 
